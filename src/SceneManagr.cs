@@ -1,0 +1,54 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class SceneManagr : MonoBehaviour
+{
+   
+
+    public GameObject[] a;
+    public GameObject player;
+    public GameObject uwin;
+    public GameObject ulose;
+
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Looked up every frame; with no "Enemydead" objects left, the win check passes on every
+        // frame.
+        a = GameObject.FindGameObjectsWithTag("Enemydead");
+        if (a.Length <= 0)
+        {
+            // Invoke is called again each frame while the condition holds, so several panel calls
+            // get queued.
+            Invoke("panel", 3f);
+            
+
+
+        }
+        else if (!(player.activeInHierarchy))
+        {
+            // The loss is checked only while enemies remain; a win takes priority.
+            Invoke("youlose", 2f);
+        }
+       
+ 
+    }
+    public void panel()
+    {
+        uwin.SetActive(true);
+        Time.timeScale = 0;
+    }
+    public void youlose()
+    {
+        ulose.SetActive(true);
+        Time.timeScale = 0;
+    }
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// Plays the jump when a "green"-tagged trigger is entered; the Animator must be on the same
+/// object.
+/// </summary>
+public class greencolide : MonoBehaviour
+{
+    Animator anim;
+    // Start is called before the first frame update
+    void Start()
+    {
+        anim = GetComponent<Animator>();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+    private void OnTriggerEnter(Collider obj)
+    {
+        if (obj.gameObject.tag == "green")
+        {
+            anim.Play("Jumping");
+        }
+    }
+}

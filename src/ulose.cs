@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+
+public class ulose : MonoBehaviour
+{
+
+    int coinn;
+    public Text totalcoins;
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Shows the saved best-run "Score" and refreshes it on every frame.
+        coinn = PlayerPrefs.GetInt("Score");
+        totalcoins.text = coinn.ToString();
+    }
+}
