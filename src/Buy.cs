@@ -76,13 +76,14 @@ public class Buy : MonoBehaviour
         }
     }
     /// <summary>
-    /// Unlike Buy1, this charges 500 coins but never sets the "Buy" flag, so the next Update turns
-    /// the buttons back.
+    /// Like Buy1, this charges 500 coins and sets the "Buy" flag, so the next Update keeps the
+    /// vehicle owned.
     /// </summary>
     public void Buy2()
     {
         if (score >= 500)
         {
+            PlayerPrefs.SetInt("Buy", 1);
             Bought.SetActive(true);
             Buybtn2.SetActive(false);
             Playbtn1.SetActive(true);
