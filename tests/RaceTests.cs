@@ -59,39 +59,40 @@ public class RaceTests : SceneTest
     }
 
     /// <summary>
-    /// The player arrives at a finish line after limit - 1 racers (a win 1 s later), then at another
-    /// after limit racers (a loss at once).
+    /// Lays out a fresh finish line with its panels and delivers the arrivals of the given racers, then the player.
     /// </summary>
-    static void Finish<T>(int limit) where T : MonoBehaviour, new()
+    static dynamic Arrive<T>(int racers) where T : MonoBehaviour, new()
     {
         Fresh();
         dynamic line = Obj("Finish").AddComponent<T>();
-        GameObject win = line.uwin = Obj("Win", active: false), lose = line.ulose = Obj("Lose", active: false);
-        for (int i = 1; i < limit; i++)
+        line.uwin = Obj("Win", active: false);
+        line.ulose = Obj("Lose", active: false);
+        for (int i = 0; i < racers; i++)
         {
             Touch(line.gameObject, Obj("Racer", "beard"));
         }
         Touch(line.gameObject, Obj("Player", "Player"));
+        return line;
+    }
+
+    /// <summary>
+    /// The player arrives within the limit (a win 1 s later), then just past it (a loss at once).
+    /// </summary>
+    static void Finish<T>(int limit) where T : MonoBehaviour, new()
+    {
+        var line = Arrive<T>(limit - 1);
         Assert.Equal(limit, line.count);
         Frames(3);
-        Assert.False(win.activeInHierarchy);
+        Assert.False(line.uwin.activeInHierarchy);
         Frames(1);
-        Assert.True(win.activeInHierarchy && !lose.activeInHierarchy);
+        Assert.True(line.uwin.activeInHierarchy && !line.ulose.activeInHierarchy);
         Assert.Equal(0, Time.timeScale);
 
-        Fresh();
-        line = Obj("Finish").AddComponent<T>();
-        win = line.uwin = Obj("Win", active: false);
-        lose = line.ulose = Obj("Lose", active: false);
-        for (int i = 0; i < limit; i++)
-        {
-            Touch(line.gameObject, Obj("Racer", "girl"));
-        }
-        Touch(line.gameObject, Obj("Player", "Player"));
-        Assert.True(lose.activeInHierarchy);
+        line = Arrive<T>(limit);
+        Assert.True(line.ulose.activeInHierarchy);
         Assert.Equal(0, Time.timeScale);
         Frames(4);
-        Assert.False(win.activeInHierarchy);
+        Assert.False(line.uwin.activeInHierarchy);
     }
 
     [Fact]
