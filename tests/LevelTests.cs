@@ -175,9 +175,12 @@ public class LevelTests : SceneTest
     [Fact]
     public void NextLevelIsSavedAndLoadedRunning()
     {
+        var win = Obj("Win").AddComponent<Uwin>();
+        win.levelname = "Scene02";
+        win.nextlevel();
+        Assert.Equal("Scene02", Application.loadedLevelName);
         HeyzapAds.Start("id", 0);
         Time.timeScale = 0;
-        var win = Obj("Win").AddComponent<Uwin>();
         win.levelname = "Scene03";
         win.nextlevel();
         Assert.False(HZInterstitialAd.IsAvailable());
@@ -210,9 +213,13 @@ public class LevelTests : SceneTest
     public void RestartShowsTheRewardedAdAndReloadsTheScene()
     {
         Application.LoadLevel("Scene02");
+        var restart = Obj("Restart").AddComponent<restartlevel>();
+        Frames(1);
+        restart.OnMouseDown();
+        Assert.True(restart == null);
         HeyzapAds.Start("id", 0);
         AudioListener.pause = true;
-        var restart = Obj("Restart").AddComponent<restartlevel>();
+        restart = Obj("Restart").AddComponent<restartlevel>();
         Frames(1);
         Assert.True(HZIncentivizedAd.IsAvailable());
         Assert.False(AudioListener.pause);
@@ -229,7 +236,6 @@ public class LevelTests : SceneTest
     [Fact]
     public void LeavingAsksForARatingUntilOneWasGiven()
     {
-        HeyzapAds.Start("id", 0);
         var back = Obj("Back").AddComponent<backtomain>();
         back.exitGUI = Obj("Exit", active: false);
         back.ratepanl = Obj("Rate", active: false);
@@ -241,7 +247,6 @@ public class LevelTests : SceneTest
         back.no();
         Assert.False(back.exitGUI.activeInHierarchy);
         back.yes();
-        Assert.False(HZIncentivizedAd.IsAvailable());
         Assert.True(back.ratepanl.activeInHierarchy);
         Time.timeScale = 0;
         exit.yes();
@@ -250,10 +255,12 @@ public class LevelTests : SceneTest
         Assert.Equal("Test", Application.loadedLevelName);
 
         PlayerPrefs.SetInt("rateoff", 1);
+        HeyzapAds.Start("id", 0);
         back = Obj("Back").AddComponent<backtomain>();
         exit = Obj("ExitYesNo").AddComponent<exityesno>();
         Frames(1);
         back.yes();
+        Assert.False(HZIncentivizedAd.IsAvailable());
         Assert.Equal("MainMenu", Application.loadedLevelName);
         Application.LoadLevel("Scene01");
         Time.timeScale = 0;
