@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 
 
 /// <summary>
-/// Loading scene for mode one; it always loads Scene01 at once.
+/// Loading scene for mode one; it loads the level saved as "leveltoloadz" at once, or Scene01 when none is saved.
 /// </summary>
 public class loadingscript : MonoBehaviour
 {
@@ -17,7 +17,8 @@ public class loadingscript : MonoBehaviour
     {
        
 
-            Application.LoadLevel("Scene01");
+            leveltobeloaded = PlayerPrefs.GetString("leveltoloadz", "Scene01");
+            Application.LoadLevel(leveltobeloaded);
 
       
         

@@ -287,7 +287,7 @@ namespace UnityEngine
         static readonly Dictionary<string, object> store = new Dictionary<string, object>();
 
         public static int GetInt(string key) => store.TryGetValue(key, out var value) && value is int i ? i : 0;
-        public static string GetString(string key) => store.TryGetValue(key, out var value) && value is string s ? s : "";
+        public static string GetString(string key, string defaultValue = "") => store.TryGetValue(key, out var value) && value is string s ? s : defaultValue;
         public static void SetInt(string key, int value) => store[key] = value;
         public static void SetString(string key, string value) => store[key] = value;
         public static void DeleteAll() => store.Clear();

@@ -172,6 +172,10 @@ public class MenuTests : SceneTest
         Obj("Loading").AddComponent<loadingscript>();
         Frames(1);
         Assert.Equal("Scene01", Application.loadedLevelName);
+        PlayerPrefs.SetString("leveltoloadz", "Scene03");
+        Obj("Loading").AddComponent<loadingscript>();
+        Frames(1);
+        Assert.Equal("Scene03", Application.loadedLevelName);
         Obj("Loading").AddComponent<loadingracing>();
         Frames(1);
         Assert.Equal("RaceScene", Application.loadedLevelName);
