@@ -12,6 +12,7 @@ public class CoinCollection : MonoBehaviour {//Coint count and text script
 	public Text _cointextt;
 	Text Cointext;
 	int cointcount=1;
+	int coinsaved;
 
 	// Use this for initialization
 	void Awake ()
@@ -25,11 +26,11 @@ public class CoinCollection : MonoBehaviour {//Coint count and text script
     void Update()
     {
         Cointext.text = "Coins " + coin;
-        // The saved "Score" only ever rises to the current run's coins; it is a best-run value,
-        // not a running total.
-        if (coin>=PlayerPrefs.GetInt("Score"))
+        // The run's new coins are added to the saved "Score", the coin total the shop spends from.
+        if (coin>coinsaved)
         {
-            PlayerPrefs.SetInt("Score", coin);
+            PlayerPrefs.SetInt("Score", PlayerPrefs.GetInt("Score") + coin - coinsaved);
+            coinsaved = coin;
         }
         Debug.Log(PlayerPrefs.GetInt("Score"));
 

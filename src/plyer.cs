@@ -44,7 +44,7 @@ public class plyer : MonoBehaviour
             Handheld.Vibrate();
             // Turns off input-driven movement so the dead player stops responding.
             GetComponent<plyerScript>().enabled = false;
-            // Saves this run's coins under "Coins", separate from the best-run "Score".
+            // Saves this run's coins under "Coins", separate from the saved coin total "Score".
             PlayerPrefs.SetInt("Coins", CoinCollection.instance.coin);
             Debug.Log(PlayerPrefs.GetInt("Coins"));
 

@@ -17,7 +17,7 @@ public class ulose : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Shows the saved best-run "Score" and refreshes it on every frame.
+        // Shows the saved coin total "Score" and refreshes it on every frame.
         coinn = PlayerPrefs.GetInt("Score");
         totalcoins.text = coinn.ToString();
     }

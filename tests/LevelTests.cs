@@ -52,9 +52,9 @@ public class LevelTests : SceneTest
     }
 
     [Fact]
-    public void CoinsCountOnceAndRaiseTheBestScore()
+    public void CoinsCountOnceAndAddToTheSavedScore()
     {
-        PlayerPrefs.SetInt("Score", 1);
+        PlayerPrefs.SetInt("Score", 5);
         var (player, counter, _, _) = Level();
         GameObject first = Coin(), second = Coin();
         Frames(1);
@@ -68,11 +68,11 @@ public class LevelTests : SceneTest
         Frames(1);
         Assert.True(first == null);
         Assert.Equal("1", counter.text);
-        Assert.Equal(1, PlayerPrefs.GetInt("Score"));
+        Assert.Equal(6, PlayerPrefs.GetInt("Score"));
         Touch(player, second);
         Frames(1);
         Assert.Equal("2", counter.text);
-        Assert.Equal(2, PlayerPrefs.GetInt("Score"));
+        Assert.Equal(7, PlayerPrefs.GetInt("Score"));
         PlayerPrefs.SetInt("Score", 10);
         Frames(1);
         Assert.Equal(10, PlayerPrefs.GetInt("Score"));
@@ -270,7 +270,7 @@ public class LevelTests : SceneTest
     }
 
     [Fact]
-    public void LoseScreenShowsTheBestScore()
+    public void LoseScreenShowsTheSavedScore()
     {
         PlayerPrefs.SetInt("Score", 7);
         var lose = Obj("Lose").AddComponent<ulose>();
