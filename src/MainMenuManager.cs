@@ -42,9 +42,9 @@ public class MainMenuManager : MonoBehaviour
         {
             panelof.SetActive(false);
         }
-        // GetKey is true on every frame the key is held, so the exit menu and interstitial are
-        // requested again and again.
-        if (Input.GetKey(KeyCode.Escape))
+        // GetKeyDown is true only in the frame the key goes down, so the exit menu and interstitial
+        // are requested once per press.
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             ExitMenu.SetActive(true);
             Chartboost.showInterstitial(CBLocation.Default);

@@ -36,6 +36,7 @@ namespace UnityEngine
                     }
                 }
             }
+            Input.EndFrame();
             if (Time.timeScale == 0)
             {
                 return;
@@ -356,16 +357,22 @@ namespace UnityEngine
     public static class Input
     {
         static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
+        static readonly HashSet<KeyCode> pressed = new HashSet<KeyCode>();
 
-        public static bool GetKey(KeyCode key) => held.Contains(key);
+        /// <summary>
+        /// True only in the frame after the key went down.
+        /// </summary>
+        public static bool GetKeyDown(KeyCode key) => pressed.Contains(key);
 
         /// <summary>
         /// The host presses (true) or releases (false) a key.
         /// </summary>
         public static void Hold(KeyCode key, bool down)
         {
-            if (down) held.Add(key); else held.Remove(key);
+            if (!down) held.Remove(key); else if (held.Add(key)) pressed.Add(key);
         }
+
+        internal static void EndFrame() => pressed.Clear();
     }
 }
 
