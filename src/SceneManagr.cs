@@ -26,9 +26,11 @@ public class SceneManagr : MonoBehaviour
         a = GameObject.FindGameObjectsWithTag("Enemydead");
         if (a.Length <= 0)
         {
-            // Invoke is called again each frame while the condition holds, so several panel calls
-            // get queued.
-            Invoke("panel", 3f);
+            // Queued only when no panel call is pending, though the condition holds on every frame.
+            if (!IsInvoking("panel"))
+            {
+                Invoke("panel", 3f);
+            }
             
 
 
@@ -36,7 +38,10 @@ public class SceneManagr : MonoBehaviour
         else if (!(player.activeInHierarchy))
         {
             // The loss is checked only while enemies remain; a win takes priority.
-            Invoke("youlose", 2f);
+            if (!IsInvoking("youlose"))
+            {
+                Invoke("youlose", 2f);
+            }
         }
        
  

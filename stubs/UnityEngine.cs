@@ -70,6 +70,11 @@ namespace UnityEngine
         {
             invokes.Add((script, method, clock + delay));
         }
+
+        internal static bool IsInvoking(MonoBehaviour script, string method)
+        {
+            return invokes.Any(i => ReferenceEquals(i.script, script) && i.method == method);
+        }
     }
 
     public class Object
@@ -192,6 +197,11 @@ namespace UnityEngine
         public void Invoke(string methodName, float time)
         {
             Engine.Invoke(this, methodName, time);
+        }
+
+        public bool IsInvoking(string methodName)
+        {
+            return Engine.IsInvoking(this, methodName);
         }
     }
 
