@@ -5,7 +5,7 @@ using UnityEngine.UI;
 /// The first instance becomes the shared one; later copies still count, but the player adds coins
 /// only to instance.
 /// </summary>
-public class CoinCollection : MonoBehaviour {//Coint count and text script
+public class CoinCollection : MonoBehaviour {//Coin count and text script
 
 	public static  CoinCollection instance;
 	public int coin;

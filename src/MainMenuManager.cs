@@ -7,7 +7,7 @@ public class MainMenuManager : MonoBehaviour
 {
     public GameObject ExitMenu;
     public GameObject panelof;
-    int dd;
+    int offPanel;
 
     bool isGdprConsentGiven = false;
 
@@ -26,9 +26,9 @@ public class MainMenuManager : MonoBehaviour
         Time.timeScale = 1;
 
         // Writing the read value straight back only stores 0 when the key is missing.
-        dd = PlayerPrefs.GetInt("OffPanel");
-        PlayerPrefs.SetInt("OffPanel", dd);
-        Debug.Log(dd);
+        offPanel = PlayerPrefs.GetInt("OffPanel");
+        PlayerPrefs.SetInt("OffPanel", offPanel);
+        Debug.Log(offPanel);
 
         Application.targetFrameRate = 60;
     }
@@ -38,7 +38,7 @@ public class MainMenuManager : MonoBehaviour
     void Update()
     {
         // A stored "OffPanel" of 1 keeps the panel hidden on every frame.
-        if (dd == 1)
+        if (offPanel == 1)
         {
             panelof.SetActive(false);
         }

@@ -7,7 +7,7 @@ using Heyzap;
 
 public class backtomain : MonoBehaviour
 {
-    int aa;
+    int rateOff;
     public GameObject ratepanl;
     public GameObject exitGUI;
     public GameObject pausemenu;
@@ -25,8 +25,8 @@ public class backtomain : MonoBehaviour
     {
         // A stored "rateoff" of 1 means the rate panel was already used, so exit goes straight to
         // the menu.
-        aa = PlayerPrefs.GetInt("rateoff");
-        Debug.Log(aa);
+        rateOff = PlayerPrefs.GetInt("rateoff");
+        Debug.Log(rateOff);
         HZIncentivizedAd.Fetch();
     }
 
@@ -51,7 +51,7 @@ public class backtomain : MonoBehaviour
             HZIncentivizedAd.Show();
 
         }
-        if (aa == 1)
+        if (rateOff == 1)
         {
             Application.LoadLevel("MainMenu");
         }

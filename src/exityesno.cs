@@ -5,14 +5,14 @@ using UnityEngine.SceneManagement;
 
 public class exityesno : MonoBehaviour
 {
-    int aa;
+    int rateOff;
     public GameObject ratepanl;
     // Start is called before the first frame update
     void Start()
     {
         // A stored "rateoff" of 1 skips the rate panel when leaving.
-        aa= PlayerPrefs.GetInt("rateoff");
-        Debug.Log(aa);
+        rateOff= PlayerPrefs.GetInt("rateoff");
+        Debug.Log(rateOff);
     }
 
 
@@ -28,7 +28,7 @@ public class exityesno : MonoBehaviour
     {
         
         Time.timeScale = 1;
-        if (aa == 1)
+        if (rateOff == 1)
         {
             Application.LoadLevel("MainMenu");
         }

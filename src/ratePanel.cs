@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class ratePanel : MonoBehaviour
 {
-    int aa = 1;
+    int rateOff = 1;
     // Start is called before the first frame update
     void Start()
     {
@@ -20,8 +20,8 @@ public class ratePanel : MonoBehaviour
     public void feedback()
     {
         Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.angry_granny_hoverboard_rider");
-        PlayerPrefs.SetInt("rateoff", aa);
-        Debug.Log(aa);
+        PlayerPrefs.SetInt("rateoff", rateOff);
+        Debug.Log(rateOff);
     }
     public void close()
     {

@@ -23,12 +23,12 @@ public class test : MonoBehaviour
     /// Counts every trigger entry, not only the player's, so other racers arriving first raise the
     /// count.
     /// </summary>
-    public void OnTriggerEnter(Collider othe)
+    public void OnTriggerEnter(Collider other)
     {
         count += 1;
 
         Debug.Log(count);
-        if(othe.gameObject.tag == "Player")
+        if(other.gameObject.tag == "Player")
         {
             // The player wins by arriving as one of the first four; a later arrival shows the loss
             // panel at once.

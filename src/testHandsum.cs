@@ -22,12 +22,12 @@ public class testHandsum : MonoBehaviour
     /// <summary>
     /// Counts every trigger entry, so the player wins only if nothing has entered before.
     /// </summary>
-    public void OnTriggerEnter(Collider othe)
+    public void OnTriggerEnter(Collider other)
     {
         count += 1;
 
         Debug.Log(count);
-        if (othe.gameObject.tag == "Player")
+        if (other.gameObject.tag == "Player")
         {
             // Only first place wins; a later arrival shows the loss panel at once.
             if (count == 1)

@@ -22,12 +22,12 @@ public class testRace2 : MonoBehaviour
     /// <summary>
     /// Counts every trigger entry, including other racers, before checking for the player.
     /// </summary>
-    public void OnTriggerEnter(Collider othe)
+    public void OnTriggerEnter(Collider other)
     {
         count += 1;
 
         Debug.Log(count);
-        if (othe.gameObject.tag == "Player")
+        if (other.gameObject.tag == "Player")
         {
             // The player wins by arriving as one of the first three; the win panel shows after a 1
             // s delay.

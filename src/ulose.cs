@@ -6,7 +6,7 @@ using UnityEngine.UI;
 public class ulose : MonoBehaviour
 {
 
-    int coinn;
+    int score;
     public Text totalcoins;
     // Start is called before the first frame update
     void Start()
@@ -18,7 +18,7 @@ public class ulose : MonoBehaviour
     void Update()
     {
         // Shows the saved coin total "Score" and refreshes it on every frame.
-        coinn = PlayerPrefs.GetInt("Score");
-        totalcoins.text = coinn.ToString();
+        score = PlayerPrefs.GetInt("Score");
+        totalcoins.text = score.ToString();
     }
 }
