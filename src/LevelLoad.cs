@@ -5,11 +5,6 @@ using UnityEngine.SceneManagement;
 
 public class LevelLoad : MonoBehaviour
 {
-    public LevelLoad()
-    {
-        
-    }
-
     // Start is called before the first frame update
     void Start()
     {

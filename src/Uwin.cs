@@ -9,10 +9,6 @@ public class Uwin : MonoBehaviour
 
     public string levelname;
 
-    public Uwin()
-    {
-        
-    }
     /// <summary>
     /// The next level's name comes from the Inspector and is saved as progress before it loads.
     /// </summary>

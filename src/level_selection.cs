@@ -4,10 +4,6 @@ using UnityEngine;
 public class level_selection : MonoBehaviour
 {
 
-    public level_selection()
-    {
-        
-    }
     // Start is called before the first frame update
     void Start()
     {

@@ -5,11 +5,6 @@ using UnityEngine.SceneManagement;
 
 public class plYScript : MonoBehaviour
 {
-    public plYScript()
-    {
-        
-    }
-
     public void bck()
     {
         SceneManager.LoadScene("MainMenu");
