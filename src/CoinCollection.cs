@@ -11,7 +11,7 @@ public class CoinCollection : MonoBehaviour {//Coin count and text script
 	public int coin;
 	public Text _cointextt;
 	Text Cointext;
-	int cointcount=1;
+	int coinCount=1;
 	int coinsaved;
 
 	// Use this for initialization
