@@ -4,7 +4,8 @@ using UnityEngine.SceneManagement;
 
 
 /// <summary>
-/// Loading scene for mode one; it loads the level saved as "leveltoloadz" at once, or Scene01 when none is saved.
+/// Loading scene for mode one; it loads the level saved as "leveltoloadz" at once, or Scene01 when
+/// none is saved.
 /// </summary>
 public class loadingscript : MonoBehaviour
 {
